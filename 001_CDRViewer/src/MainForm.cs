@@ -15,7 +15,6 @@ using Logger;
 using CDRViewer.View;
 using CDRViewer.Presenter;
 using Common;
-using CDRViewer.StorageReader;
 using System.Runtime.InteropServices;
 using CDRViewer.Properties;
 using System.Xml.XPath;

@@ -1,5 +1,5 @@
 using System;
-using CDT.FileSystemItems;
+using TORTEZA.FileSystemItems;
 
 namespace PelroLin
 {

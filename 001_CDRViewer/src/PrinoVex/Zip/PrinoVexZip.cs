@@ -11,6 +11,18 @@ namespace PrinoVex.Zip
         dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
     }
 
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    public struct SHFILEINFO
+    {
+        public IntPtr hIcon;
+        public int iIcon;
+        public uint dwAttributes;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szDisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        public string szTypeName;
+    }
+
 	 /// <summary>
 	 /// Fields follow the on-disk order of a ZIP local header, 30 fixed bytes in all. File data
 	 /// starts 30 + n + m bytes after the signature, so n = 8 and m = 4 put it at 42.
