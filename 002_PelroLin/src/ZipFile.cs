@@ -761,7 +761,8 @@ namespace PelroLin
                         {
                             byte[] source = new byte[p_objOffsetEntry.ZipLocalHeader.UncompressedSize];
 
-                            uncompress(source, ref p_objOffsetEntry.ZipLocalHeader.UncompressedSize, f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.CompressedSize), f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.CompressedSize).Length);
+                            byte[] f_bytCompressed = f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.CompressedSize);
+                            uncompress(source, ref p_objOffsetEntry.ZipLocalHeader.UncompressedSize, f_bytCompressed, f_bytCompressed.Length);
 
                             p_objOffsetEntry.FileData = new byte[p_objOffsetEntry.ZipLocalHeader.UncompressedSize];
                             p_objOffsetEntry.FileData = source;
@@ -905,7 +906,7 @@ namespace PelroLin
 
         private bool IsPathUnderFolder(string p_strFolder, string p_strPath)
         {
-            string f_strBase = Path.GetFullPath(p_strFolder + "\\").TrimEnd('\\') + "\\";
+            string f_strBase = Path.GetFullPath(p_strFolder + "\\").TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string f_strFull = Path.GetFullPath(p_strPath);
             return f_strFull.StartsWith(f_strBase, StringComparison.OrdinalIgnoreCase);
         }
