@@ -19,10 +19,17 @@ namespace CDRRecovery.Tests
         {
             UiThread.Run(() =>
             {
+                // A first start seeds the count file from Xml/Data.xml.
+                string l_CountFile = "/BRASATRO/Data/Data.xml";
+                string l_Saved = File.Exists(l_CountFile) ? File.ReadAllText(l_CountFile) : null;
+                File.Delete(l_CountFile);
+                CommonMessageClass.DemoExportCount = -1;
                 int l_ErrorsBefore = ErrorCount();
                 MainForm l_Form = Forms.Open("DEMO");
                 try
                 {
+                    Assert.Equal(l_CountFile, Path.GetFullPath(CommonMessageClass.DemoExportFilepath));
+                    Assert.Equal(0, CommonMessageClass.DemoExportCount);
                     Assert.Equal("PrinoVex CDR Recovery v3.0 - Demo version", l_Form.Text);
                     Assert.True(Private.Get<System.Windows.Forms.ToolStripMenuItem>(l_Form, "buyToolStripMenuItem").Available);
                     Assert.True(Private.Get<System.Windows.Forms.ToolStripButton>(l_Form, "toolstrip_Buy").Available);
@@ -30,12 +37,15 @@ namespace CDRRecovery.Tests
                     Assert.False(l_Form.SysCdrDataGridView.Columns[4].Visible);
                     Assert.True(l_Form.SysCdrDataGridView.Controls.Contains(l_Form.headerChkBox));
                     Assert.NotNull(l_Form.imagePanel.Image);
-                    Assert.True(File.Exists(CommonMessageClass.DemoExportFilepath));
                     Assert.Equal(l_ErrorsBefore, ErrorCount());
                 }
                 finally
                 {
                     Forms.Dispose(l_Form);
+                    if (l_Saved != null)
+                    {
+                        File.WriteAllText(l_CountFile, l_Saved);
+                    }
                 }
             });
         }
