@@ -16,6 +16,7 @@ namespace CDRRecovery.Tests
         {
             string l_Folder = TestFiles.NewFolder();
             TestFiles.WriteZip(Path.Combine(l_Folder, "first.cdr"), true, TestFiles.Entry("content/riffData.cdr", new byte[3000], true));
+            TestFiles.WriteZip(Path.Combine(l_Folder, "other.cdr"), true, TestFiles.Entry("content/riffData.cdr", new byte[10], false));
             TestFiles.WriteZip(Path.Combine(l_Folder, "SECOND.CDR"), true, TestFiles.Entry("content/riffData.cdr", new byte[10], false));
             File.WriteAllText(Path.Combine(l_Folder, "notes.txt"), "not a drawing");
             UiThread.Run(() =>
@@ -26,9 +27,9 @@ namespace CDRRecovery.Tests
                     Forms.SelectFolder(l_Form, l_Folder);
 
                     DataGridView l_Grid = l_Form.SysCdrDataGridView;
-                    Assert.Equal("2 Items", l_Form.lbl_ItemCount.Text);
+                    Assert.Equal("3 Items", l_Form.lbl_ItemCount.Text);
                     Assert.Equal(Path.GetFileName(l_Folder), Private.Get<Label>(l_Form, "lbl_FolderName").Text);
-                    Assert.Equal(new[] { "SECOND.CDR", "first.cdr" }, l_Grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value).OrderBy(name => name, System.StringComparer.Ordinal));
+                    Assert.Equal(new[] { "SECOND.CDR", "first.cdr", "other.cdr" }, l_Grid.Rows.Cast<DataGridViewRow>().Select(row => (string)row.Cells[1].Value).OrderBy(name => name, System.StringComparer.Ordinal));
                     DataGridViewRow l_First = l_Grid.Rows.Cast<DataGridViewRow>().Single(row => (string)row.Cells[1].Value == "first.cdr");
                     Assert.Equal(Path.Combine(l_Folder, "first.cdr"), l_First.Cells[4].Value);
                     Assert.Equal(new FileInfo(Path.Combine(l_Folder, "first.cdr")).Length / 1024 < 1 ? 1L : new FileInfo(Path.Combine(l_Folder, "first.cdr")).Length / 1024, l_First.Cells[2].Value);
