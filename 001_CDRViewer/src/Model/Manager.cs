@@ -30,7 +30,7 @@ namespace CDRViewer.Model
         /// </summary>
         internal Dictionary<string, string> m_CDRFileNames = new Dictionary<string, string>();
 
-        private List<SysFile> m_RecoveredFiles = new List<SysFile>();
+        private List<SysFile> m_RecoveredFiles;
 
         #endregion Member Variables
 
