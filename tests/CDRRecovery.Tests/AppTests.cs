@@ -13,24 +13,16 @@ namespace CDRRecovery.Tests
         [Fact]
         public void AboutShowsProductVersionWebSiteCompanyAndYear()
         {
-            UiThread.Run(() =>
+            Forms.Run("DEMO", l_Form =>
             {
-                MainForm l_Form = Forms.Open("DEMO");
-                try
+                using (DialogDriver l_Driver = DialogDriver.AnswerMessages(DialogResult.OK))
                 {
-                    using (DialogDriver l_Driver = DialogDriver.AnswerMessages(DialogResult.OK))
+                    Private.Get<ToolStripMenuItem>(l_Form, "aboutUSToolStripMenuItem").PerformClick();
+                    string l_About = Assert.Single(l_Driver.Messages);
+                    foreach (string l_Part in new[] { "PrinoVex CDR Recovery", "v3.0.0.0", "http://www.vendor.example/cdr/recovery/", "2017 PrinoVex" })
                     {
-                        Private.Get<ToolStripMenuItem>(l_Form, "aboutUSToolStripMenuItem").PerformClick();
-                        string l_About = Assert.Single(l_Driver.Messages);
-                        foreach (string l_Part in new[] { "PrinoVex CDR Recovery", "v3.0.0.0", "http://www.vendor.example/cdr/recovery/", "2017 PrinoVex" })
-                        {
-                            Assert.Contains(l_Part, l_About);
-                        }
+                        Assert.Contains(l_Part, l_About);
                     }
-                }
-                finally
-                {
-                    Forms.Dispose(l_Form);
                 }
             });
         }
@@ -79,28 +71,20 @@ namespace CDRRecovery.Tests
         [Fact]
         public void ShortcutKeysReachTheMenuHandlers()
         {
-            UiThread.Run(() =>
+            Forms.Run("DEMO", l_Form =>
             {
-                MainForm l_Form = Forms.Open("DEMO");
-                try
-                {
-                    bool l_Bought = false;
-                    Private.Get<ToolStripMenuItem>(l_Form, "buyToolStripMenuItem").Click += (sender, e) => l_Bought = true;
-                    Message l_Message = new Message();
-                    Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Alt | Keys.B);
-                    Assert.True(l_Bought);
+                bool l_Bought = false;
+                Private.Get<ToolStripMenuItem>(l_Form, "buyToolStripMenuItem").Click += (sender, e) => l_Bought = true;
+                Message l_Message = new Message();
+                Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Alt | Keys.B);
+                Assert.True(l_Bought);
 
-                    using (DialogDriver l_Driver = DialogDriver.AnswerMessages(DialogResult.OK))
-                    {
-                        Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Control | Keys.E);
-                        Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Alt | Keys.A);
-                        Assert.Equal("Please select files to recover.", l_Driver.Messages[0]);
-                        Assert.StartsWith("PrinoVex CDR Recovery", l_Driver.Messages[1]);
-                    }
-                }
-                finally
+                using (DialogDriver l_Driver = DialogDriver.AnswerMessages(DialogResult.OK))
                 {
-                    Forms.Dispose(l_Form);
+                    Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Control | Keys.E);
+                    Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Alt | Keys.A);
+                    Assert.Equal("Please select files to recover.", l_Driver.Messages[0]);
+                    Assert.StartsWith("PrinoVex CDR Recovery", l_Driver.Messages[1]);
                 }
             });
         }

@@ -77,24 +77,16 @@ namespace CDRRecovery.Tests
             string l_Folder = TestFiles.NewFolder();
             string l_Destination = TestFiles.NewFolder();
             TestFiles.WriteZip(Path.Combine(l_Folder, "drawing.cdr"), true, TestFiles.Entry("content/riffData.cdr", new byte[100], true));
-            UiThread.Run(() =>
+            Forms.Run("DEMO", l_Form =>
             {
-                MainForm l_Form = Forms.Open("DEMO");
-                try
-                {
-                    Assert.Equal(new[] { "Please select files to recover." }, Export(l_Form, l_Destination, null).Messages);
+                Assert.Equal(new[] { "Please select files to recover." }, Export(l_Form, l_Destination, null).Messages);
 
-                    Forms.SelectFolder(l_Form, l_Folder);
-                    CheckRow(l_Form, "drawing.cdr");
-                    Assert.Equal(new[] { "Please select destination path." }, Export(l_Form, "", null).Messages);
-                    Assert.Empty(Export(l_Form, null, null).Messages);
-                    Assert.Equal(new[] { "Demo version allows to preview the CDR files. For exporting the CDR files, please purchase full version." }, Export(l_Form, l_Destination, null).Messages);
-                    Assert.Empty(Directory.GetFileSystemEntries(l_Destination));
-                }
-                finally
-                {
-                    Forms.Dispose(l_Form);
-                }
+                Forms.SelectFolder(l_Form, l_Folder);
+                CheckRow(l_Form, "drawing.cdr");
+                Assert.Equal(new[] { "Please select destination path." }, Export(l_Form, "", null).Messages);
+                Assert.Empty(Export(l_Form, null, null).Messages);
+                Assert.Equal(new[] { "Demo version allows to preview the CDR files. For exporting the CDR files, please purchase full version." }, Export(l_Form, l_Destination, null).Messages);
+                Assert.Empty(Directory.GetFileSystemEntries(l_Destination));
             });
         }
 
@@ -110,38 +102,30 @@ namespace CDRRecovery.Tests
             TestFiles.WriteZip(l_Good, true, TestFiles.Entry("content/riffData.cdr", l_Riff, true), TestFiles.Entry("previews/thumbnail.png", l_Png, false));
             File.WriteAllBytes(l_Bad, TestFiles.Text("not a container", 20));
             File.WriteAllText(Path.Combine(l_Destination, "good.cdr"), "taken");
-            UiThread.Run(() =>
+            Forms.Run("FULL", l_Form =>
             {
-                MainForm l_Form = Forms.Open("FULL");
-                try
+                Forms.SelectFolder(l_Form, l_Folder);
+                CheckRow(l_Form, "good.cdr");
+                CheckRow(l_Form, "bad.cdr");
+                ExportWindow l_Window = null;
+                DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) => CloseWhenDone(l_Window = window, driver));
+
+                Assert.Equal(new[] { "Exporting is completed." }, l_Driver.Messages);
+                Assert.Equal(new[] { l_Good + "|Completed", l_Bad + "|Cancel" }, l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "|" + row.Cells[1].Value));
+                Assert.Equal(100, l_Window.sysProgressBar1.Value);
+
+                using (ZipArchive l_Archive = ZipFile.OpenRead(Path.Combine(l_Destination, "good (1).cdr")))
                 {
-                    Forms.SelectFolder(l_Form, l_Folder);
-                    CheckRow(l_Form, "good.cdr");
-                    CheckRow(l_Form, "bad.cdr");
-                    ExportWindow l_Window = null;
-                    DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) => CloseWhenDone(l_Window = window, driver));
-
-                    Assert.Equal(new[] { "Exporting is completed." }, l_Driver.Messages);
-                    Assert.Equal(new[] { l_Good + "|Completed", l_Bad + "|Cancel" }, l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "|" + row.Cells[1].Value));
-                    Assert.Equal(100, l_Window.sysProgressBar1.Value);
-
-                    using (ZipArchive l_Archive = ZipFile.OpenRead(Path.Combine(l_Destination, "good (1).cdr")))
+                    Assert.Equal(new[] { "content/riffData.cdr", "previews/thumbnail.png" }, l_Archive.Entries.Select(entry => entry.FullName).OrderBy(name => name));
+                    using (MemoryStream l_Bytes = new MemoryStream())
                     {
-                        Assert.Equal(new[] { "content/riffData.cdr", "previews/thumbnail.png" }, l_Archive.Entries.Select(entry => entry.FullName).OrderBy(name => name));
-                        using (MemoryStream l_Bytes = new MemoryStream())
-                        {
-                            l_Archive.GetEntry("content/riffData.cdr").Open().CopyTo(l_Bytes);
-                            Assert.Equal(l_Riff, l_Bytes.ToArray());
-                        }
+                        l_Archive.GetEntry("content/riffData.cdr").Open().CopyTo(l_Bytes);
+                        Assert.Equal(l_Riff, l_Bytes.ToArray());
                     }
-                    Assert.Equal(new[] { "CDR File Path,Status", l_Good + ",Done,", l_Bad + ",Cancel," }, File.ReadAllLines(Directory.GetFiles(l_Destination, "StatusReport_*.csv").Single()));
-                    Assert.Equal(new[] { "Source CDR File, Changed File Name", l_Good + ",good (1).cdr" }, File.ReadAllLines(Directory.GetFiles(l_Destination, "ChangeFileName_*.csv").Single()));
-                    Assert.False(File.Exists(Path.Combine(l_Destination, "bad.cdr")));
                 }
-                finally
-                {
-                    Forms.Dispose(l_Form);
-                }
+                Assert.Equal(new[] { "CDR File Path,Status", l_Good + ",Done,", l_Bad + ",Cancel," }, File.ReadAllLines(Directory.GetFiles(l_Destination, "StatusReport_*.csv").Single()));
+                Assert.Equal(new[] { "Source CDR File, Changed File Name", l_Good + ",good (1).cdr" }, File.ReadAllLines(Directory.GetFiles(l_Destination, "ChangeFileName_*.csv").Single()));
+                Assert.False(File.Exists(Path.Combine(l_Destination, "bad.cdr")));
             });
         }
 
@@ -154,32 +138,24 @@ namespace CDRRecovery.Tests
             {
                 TestFiles.WriteZip(Path.Combine(l_Folder, l_Name), true, TestFiles.Entry("content/riffData.cdr", new byte[100], true));
             }
-            UiThread.Run(() =>
+            Forms.Run("FULL", l_Form =>
             {
-                MainForm l_Form = Forms.Open("FULL");
-                try
+                Forms.SelectFolder(l_Form, l_Folder);
+                l_Form.headerChkBox.Checked = true;
+                ExportWindow l_Window = null;
+                DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) =>
                 {
-                    Forms.SelectFolder(l_Form, l_Folder);
-                    l_Form.headerChkBox.Checked = true;
-                    ExportWindow l_Window = null;
-                    DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) =>
+                    if (l_Window == null)
                     {
-                        if (l_Window == null)
-                        {
-                            l_Window = window;
-                            window.BeginInvoke((Action)(() => window.sysButtonStop.PerformClick()));
-                        }
-                        return CloseWhenDone(window, driver);
-                    });
+                        l_Window = window;
+                        window.BeginInvoke((Action)(() => window.sysButtonStop.PerformClick()));
+                    }
+                    return CloseWhenDone(window, driver);
+                });
 
-                    Assert.Equal(new[] { "Are you sure, you want to stop exporting?", "Exporting is stopped." }, l_Driver.Messages);
-                    Assert.All(l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>(), row => Assert.Equal("Cancel", row.Cells[1].Value));
-                    Assert.Equal(new[] { "StatusReport_" }, Directory.GetFiles(l_Destination).Select(file => Path.GetFileName(file).Substring(0, 13)));
-                }
-                finally
-                {
-                    Forms.Dispose(l_Form);
-                }
+                Assert.Equal(new[] { "Are you sure, you want to stop exporting?", "Exporting is stopped." }, l_Driver.Messages);
+                Assert.All(l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>(), row => Assert.Equal("Cancel", row.Cells[1].Value));
+                Assert.Equal(new[] { "StatusReport_" }, Directory.GetFiles(l_Destination).Select(file => Path.GetFileName(file).Substring(0, 13)));
             });
         }
     }

@@ -22,6 +22,26 @@ namespace CDRRecovery.Tests
         }
 
         /// <summary>
+        /// Runs p_Body on the UI thread against a main window opened as the start opens it, and
+        /// disposes the window afterwards.
+        /// </summary>
+        public static void Run(string p_LicenceCode, System.Action<MainForm> p_Body)
+        {
+            UiThread.Run(() =>
+            {
+                MainForm l_Form = Open(p_LicenceCode);
+                try
+                {
+                    p_Body(l_Form);
+                }
+                finally
+                {
+                    Dispose(l_Form);
+                }
+            });
+        }
+
+        /// <summary>
         /// Closes the window without its exit question, so the count file stays as it is.
         /// </summary>
         public static void Dispose(MainForm p_Form)
