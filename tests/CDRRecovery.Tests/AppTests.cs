@@ -50,7 +50,10 @@ namespace CDRRecovery.Tests
                         Private.Get<ToolStripMenuItem>(l_First, "exitToolStripMenuItem").PerformClick();
                     }
                     Assert.False(l_First.Visible);
-                    Assert.DoesNotContain("15", File.ReadAllText(l_CountFile));
+                    // Rewritten with the count encrypted, not in plain text.
+                    string l_Stored = System.Xml.Linq.XDocument.Load(l_CountFile).Root.Element("Data").FirstAttribute.Value;
+                    Assert.NotEqual("15", l_Stored);
+                    Assert.NotEqual(l_Saved, File.ReadAllText(l_CountFile));
 
                     CommonMessageClass.DemoExportCount = 0;
                     MainForm l_Second = Forms.Open("DEMO");
