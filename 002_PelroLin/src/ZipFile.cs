@@ -23,7 +23,7 @@ namespace PelroLin
 
         #region Constructor Parameter..
 
-        private Queue m_objQueue = new Queue();
+        private Queue m_objQueue = Queue.Synchronized(new Queue());
         private ManualResetEvent m_objDqueueEvent;
         private ManualResetEvent m_objDqueueWaitEvent = new ManualResetEvent(false);
 
@@ -36,6 +36,7 @@ namespace PelroLin
 
         private char[] f_invalid = Path.GetInvalidFileNameChars();
         internal bool m_bStopProcess = false;
+        private Random m_objRandom = new Random();
 
         internal delegate void FileFound(object p_Obj);
         internal delegate void FolderFound(object p_obj);
@@ -80,7 +81,7 @@ namespace PelroLin
         /// Initialize scanning of Zip file.
         /// </summary>
         /// <param name="p_objScanParams">Scanning Parameters</param>
-        /// <returns>false if the file is empty or scanning was stopped</returns>
+        /// <returns>false if the file is empty or unreadable or scanning was stopped</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool ScanZip(ScanParams p_objScanParams)
         {
@@ -163,6 +164,7 @@ namespace PelroLin
             catch (Exception ex)
             {
                 Constants.ObjLogger.LogError(CLASS_NAME, f_strMethodName, ex);
+                return false;
             }
             finally
             {
@@ -265,12 +267,12 @@ namespace PelroLin
                 while (f_lngReadDataOffset + 6 <= f_objThreadParams.m_lEndChunk && !m_bStopProcess)
                 {
 
-                    if ((f_lngReadDataOffset - 5) > 0)
+                    if ((f_lngReadDataOffset - 6) > 0)
                     {
-                        f_lngReadDataOffset = f_lngReadDataOffset - 5;
+                        f_lngReadDataOffset = f_lngReadDataOffset - 6;
                     }
 
-                    if (f_objZipFile.ReadData(out f_bytArrFileData, (ulong)f_lngReadDataOffset, (uint)f_iChunkSize))
+                    if (f_objZipFile.ReadData(out f_bytArrFileData, (ulong)f_lngReadDataOffset, (uint)Math.Min(f_iChunkSize, f_objThreadParams.m_lEndChunk - f_lngReadDataOffset)))
                     {
                         for (int f_bytIndex = 0; f_bytIndex < f_bytArrFileData.Length; f_bytIndex++)
                         {
@@ -346,12 +348,12 @@ namespace PelroLin
                             while (f_lngReadDataOffset + 6 <= f_objThreadParams.m_lEndChunk && !m_bStopProcess && !tempStop)
                             {
 
-                                if ((f_lngReadDataOffset - 5) > 0)
+                                if ((f_lngReadDataOffset - 6) > 0)
                                 {
-                                    f_lngReadDataOffset = f_lngReadDataOffset - 5;
+                                    f_lngReadDataOffset = f_lngReadDataOffset - 6;
                                 }
 
-                                if (f_objZipFile.ReadData(out f_bytArrFileData, (ulong)f_lngReadDataOffset, (uint)f_iChunkSize))
+                                if (f_objZipFile.ReadData(out f_bytArrFileData, (ulong)f_lngReadDataOffset, (uint)Math.Min(f_iChunkSize, f_objThreadParams.m_lEndChunk - f_lngReadDataOffset)))
                                 {
                                     for (int f_bytIndex = 0; f_bytIndex < f_bytArrFileData.Length; f_bytIndex++)
                                     {
@@ -694,7 +696,8 @@ namespace PelroLin
                     evePercentage(100);
                 }
 
-                f_objCFile.Close();
+                if (f_objCFile != null)
+                    f_objCFile.Close();
 
                 f_objCFile = null;
                 f_objZipEntry = null;
@@ -733,11 +736,11 @@ namespace PelroLin
 
                 if (p_objOffsetEntry.ZipLocalHeader.UncompressedSize > p_objOffsetEntry.ZipLocalHeader.CompressedSize)
                 {
-                    f_objSysFile.SizeOnDisk = (p_objOffsetEntry.ZipLocalHeader.UncompressedSize - p_objOffsetEntry.ZipLocalHeader.StartOffset);
+                    f_objSysFile.SizeOnDisk = p_objOffsetEntry.ZipLocalHeader.UncompressedSize;
                 }
                 else
                 {
-                    f_objSysFile.SizeOnDisk = (p_objOffsetEntry.ZipLocalHeader.CompressedSize - p_objOffsetEntry.ZipLocalHeader.StartOffset);
+                    f_objSysFile.SizeOnDisk = p_objOffsetEntry.ZipLocalHeader.CompressedSize;
                 }
                 #endregion
                 if (f_objSysFile.Offsets == null)
@@ -847,8 +850,8 @@ namespace PelroLin
                                     f_strPath = f_strPath.Trim('\\');
                                     if (!m_FolderPathList.ContainsKey(zipName))
                                     {
-                                        f_objPartitionId = new PartitionId(new Random().Next(10, 10000).ToString(), new Random().Next(10, 10000).ToString());
-                                        f_objFolderID = new FolderID(m_strReaderID, f_objPartitionId.PartitionIdOrOffset.ToString(), new Random().Next(10, 10000).ToString());
+                                        f_objPartitionId = new PartitionId(m_objRandom.Next(10, 10000).ToString(), m_objRandom.Next(10, 10000).ToString());
+                                        f_objFolderID = new FolderID(m_strReaderID, f_objPartitionId.PartitionIdOrOffset.ToString(), m_objRandom.Next(10, 10000).ToString());
                                         f_objSysFolder = new SysFolder();
                                         f_objSysFolder.FolderID = f_objFolderID;
                                         f_objSysFolder.FolderPath = zipName;
@@ -884,6 +887,10 @@ namespace PelroLin
                                     Constants.ObjLogger.LogError(CLASS_NAME, f_strMethodName + "Read_FileEntry():: foreach ::", ex);
                                 }
                             }
+                        }
+                        else if (m_objScanType == ScanType.ALL_FILES && (m_FolderFilterList.Count == 0 || m_FolderFilterList.Contains("")))
+                        {
+                            FetchData(p_objZipFileStream, p_objOffsetEntry, zipName);
                         }
                         ReplaceSpecialChar(p_objOffsetEntry.FileName);
                     }
