@@ -286,7 +286,7 @@ namespace CDRViewer
         {
             try
             {
-                // m_ExportWindow exists only after the first export has started.
+                // m_ExportWindow exists only while an export window is open.
                 if (m_ExportWindow.InvokeRequired)
                 {
                     m_ExportWindow.Invoke(new InvokeDelegate(m_ObjMainFrmPresenter_eveOnDriveFull));
@@ -589,7 +589,12 @@ namespace CDRViewer
                         imagePanel.Image = null;
                         // The old image is cleared before the new one is assigned. Zoom is reset
                         // to 1 for each newly shown file.
-                        imagePanel.Image = (Bitmap)Image.FromStream(ms, true, false);
+                        // The image is copied, since one decoded from a stream needs that stream
+                        // for as long as it lives.
+                        using (Image img = Image.FromStream(ms, true, false))
+                        {
+                            imagePanel.Image = new Bitmap(img);
+                        }
 
                         imagePanel.Zoom = 1;
                         imagePanel.Invalidate();
@@ -669,11 +674,19 @@ namespace CDRViewer
                     }
                     if (show == true)
                     {
-                        m_ObjProcessing.ShowDialog();
+                        // CloseProcessForm may replace the form while it is shown; the replaced
+                        // one is disposed once its dialog has returned.
+                        Processing l_ObjProcessing = m_ObjProcessing;
+                        l_ObjProcessing.ShowDialog();
+                        if (l_ObjProcessing != m_ObjProcessing)
+                            l_ObjProcessing.Dispose();
                     }
                     else
                     {
-                        m_ObjProcessing.Close();
+                        // Only a shown form is closed: closing one that is not shown disposes it,
+                        // and the next ShowDialog would fail.
+                        if (m_ObjProcessing.Visible)
+                            m_ObjProcessing.Close();
                     }
                 }
             }
@@ -1774,6 +1787,7 @@ namespace CDRViewer
                     //show export options before export
                     ExportOption ObjExport = new ExportOption();
                     ObjExport.ShowDialog();
+                    ObjExport.Dispose();
                     if (ObjExport.m_StartExport)
                     {
                         // The demo is stopped after the options dialog and before any export
@@ -1823,6 +1837,8 @@ namespace CDRViewer
                         // reach the window through updateUIStatus while ShowDialog blocks here.
                         m_ObjMainFrmPresenter.ReadCDR(null, true);
                         m_ExportWindow.ShowDialog();
+                        m_ExportWindow.Dispose();
+                        m_ExportWindow = null;
                     }
                 }
                 else

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -55,12 +56,18 @@ namespace CDRRecovery.Tests
             return l_Driver;
         }
 
-        private static bool CloseWhenDone(ExportWindow p_Window, DialogDriver p_Driver)
+        /// <summary>
+        /// Once the export is done, notes each row as path|status and the bar's value in p_Shown
+        /// (the window is disposed when closed) and closes the window.
+        /// </summary>
+        private static bool CloseWhenDone(ExportWindow p_Window, DialogDriver p_Driver, List<string> p_Shown)
         {
             if (!p_Driver.Messages.Any(text => text.StartsWith("Exporting is")) || !p_Window.sysButton_close.Enabled)
             {
                 return false;
             }
+            p_Shown.AddRange(p_Window.sysDataGridView.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "|" + row.Cells[1].Value));
+            p_Shown.Add("Progress " + p_Window.sysProgressBar1.Value);
             p_Window.BeginInvoke((Action)(() => p_Window.sysButton_close.PerformClick()));
             return true;
         }
@@ -107,12 +114,13 @@ namespace CDRRecovery.Tests
                 Forms.SelectFolder(l_Form, l_Folder);
                 CheckRow(l_Form, "good.cdr");
                 CheckRow(l_Form, "bad.cdr");
-                ExportWindow l_Window = null;
-                DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) => CloseWhenDone(l_Window = window, driver));
+                List<string> l_Shown = new List<string>();
+                DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) => CloseWhenDone(window, driver, l_Shown));
 
                 Assert.Equal(new[] { "Exporting is completed." }, l_Driver.Messages);
-                Assert.Equal(new[] { l_Good + "|Completed", l_Bad + "|Cancel" }, l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value + "|" + row.Cells[1].Value));
-                Assert.Equal(100, l_Window.sysProgressBar1.Value);
+                Assert.Equal(new[] { l_Good + "|Completed", l_Bad + "|Cancel", "Progress 100" }, l_Shown);
+                // The next preview shows the processing form again.
+                Assert.False(Private.Get<Common.Processing>(l_Form, "m_ObjProcessing").IsDisposed);
 
                 using (ZipArchive l_Archive = ZipFile.OpenRead(Path.Combine(l_Destination, "good (1).cdr")))
                 {
@@ -143,6 +151,7 @@ namespace CDRRecovery.Tests
                 Forms.SelectFolder(l_Form, l_Folder);
                 l_Form.headerChkBox.Checked = true;
                 ExportWindow l_Window = null;
+                List<string> l_Shown = new List<string>();
                 DialogDriver l_Driver = Export(l_Form, l_Destination, (window, driver) =>
                 {
                     if (l_Window == null)
@@ -150,11 +159,11 @@ namespace CDRRecovery.Tests
                         l_Window = window;
                         window.BeginInvoke((Action)(() => window.sysButtonStop.PerformClick()));
                     }
-                    return CloseWhenDone(window, driver);
+                    return CloseWhenDone(window, driver, l_Shown);
                 });
 
                 Assert.Equal(new[] { "Are you sure, you want to stop exporting?", "Exporting is stopped." }, l_Driver.Messages);
-                Assert.All(l_Window.sysDataGridView.Rows.Cast<DataGridViewRow>(), row => Assert.Equal("Cancel", row.Cells[1].Value));
+                Assert.Equal(new[] { "one.cdr|Cancel", "two.cdr|Cancel" }, l_Shown.Where(row => row.StartsWith(l_Folder)).Select(row => Path.GetFileName(row)).OrderBy(row => row, StringComparer.Ordinal));
                 Assert.Equal(new[] { "StatusReport_" }, Directory.GetFiles(l_Destination).Select(file => Path.GetFileName(file).Substring(0, 13)));
             });
         }

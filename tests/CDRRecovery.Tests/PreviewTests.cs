@@ -1,9 +1,11 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using CDRViewer;
 using CDRViewer.Classes;
+using CDRViewer.Presenter;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
 
@@ -15,7 +17,8 @@ namespace CDRRecovery.Tests
         public void TheFilesPreviewEntryIsShownAndZoomedBySliderKeysAndWheel()
         {
             string l_Folder = TestFiles.NewFolder();
-            TestFiles.WriteZip(Path.Combine(l_Folder, "drawing.cdr"), true,
+            string l_Drawing = Path.Combine(l_Folder, "drawing.cdr");
+            TestFiles.WriteZip(l_Drawing, true,
                 TestFiles.Entry("content/riffData.cdr", TestFiles.Text("riff", 50), true),
                 TestFiles.Entry("previews/thumbnail.png", TestFiles.Png(640, 480), false));
             Forms.Run("DEMO", l_Form =>
@@ -27,6 +30,8 @@ namespace CDRRecovery.Tests
                 Assert.Equal("File Name : drawing.cdr", Private.Get<Label>(l_Form, "lbl_ImageName").Text);
                 Assert.False(l_Form.lbl_PreviewError.Visible);
                 Assert.True(l_Slider.Enabled);
+                // The read has let go of the drawing: nothing holds it open.
+                using (new FileStream(l_Drawing, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }
 
                 // The slider sets the zoom (value x 0.02); the scroll bars follow the scaled image.
                 l_Slider.Value = 10;
@@ -53,6 +58,26 @@ namespace CDRRecovery.Tests
                 l_Form.PreFilterMessage(ref l_Wheel);
                 Assert.Equal(200, l_Slider.Value);
             });
+        }
+
+        [Fact]
+        public void ConvertImageBytesEncodesTheImageInTheAskedFormat()
+        {
+            string l_Directory = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = TestFiles.NewFolder();
+            try
+            {
+                byte[] l_Bmp = new MainFormPresenter(null).ConvertImageBytes(TestFiles.Png(40, 30), ImageFormat.Bmp);
+                Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(l_Bmp, 0, 2));
+                using (Image l_Image = Image.FromStream(new MemoryStream(l_Bmp)))
+                {
+                    Assert.Equal(new Size(40, 30), l_Image.Size);
+                }
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = l_Directory;
+            }
         }
 
         [Fact]

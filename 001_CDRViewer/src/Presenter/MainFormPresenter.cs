@@ -142,6 +142,7 @@ namespace CDRViewer.Presenter
                                 }
                                 catch (Exception ex)
                                 {
+                                    CommonMessageClass.ObjLogger.LogError("MainFormPresenter", "m_BgWorker_RunWorkerCompleted()::ChangeFileName:: " + key, ex);
                                 }
                             }
                             objExportCSV.Close();
@@ -169,6 +170,7 @@ namespace CDRViewer.Presenter
                             }
                             catch (Exception ex)
                             {
+                                CommonMessageClass.ObjLogger.LogError("MainFormPresenter", "m_BgWorker_RunWorkerCompleted()::StatusReport:: " + key, ex);
                             }
 
                         }
@@ -442,6 +444,7 @@ namespace CDRViewer.Presenter
                     GC.Collect();
                     try
                     {
+                        objExt.Dispose();
                         objExt = null;
                     }
                     catch (Exception Ex)
@@ -503,7 +506,7 @@ namespace CDRViewer.Presenter
                     // BMP rows are stored bottom-up, so data row 0 is drawn at y = height - 1; for
                     // a height of 100, row 0 goes to y = 99.
                     bmp.SetPixel(col, height - row - 1,
-                        Color.FromArgb(buf[index + 3], buf[index + 0], buf[index + 1], buf[index + 2]));
+                        Color.FromArgb(buf[index + 3], buf[index + 2], buf[index + 1], buf[index + 0]));
                     index += 4;
                 }
             }
@@ -521,15 +524,18 @@ namespace CDRViewer.Presenter
             byte[] _returnBytes = new byte[0];
             FileStream _tmpFile = new FileStream("empty." + imageFormat, FileMode.Create);
             using (MemoryStream _originalBytes = new MemoryStream(imageBytes))
+            using (MemoryStream _convertedBytes = new MemoryStream())
+            using (Image _image = Image.FromStream(_originalBytes))
             {
-                _tmpFile.Write(_returnBytes, 0, _returnBytes.Length);
+                _image.Save(_tmpFile, imageFormat);
+                _tmpFile.Position = 0;
                 byte[] _imageBytesBuffer = new byte[16384]; // 16K buffer
                 int _readByteCount;
                 while ((_readByteCount = _tmpFile.Read(_imageBytesBuffer, 0, _imageBytesBuffer.Length)) > 0)
                 {
-                    _originalBytes.Write(_imageBytesBuffer, 0, _readByteCount);
+                    _convertedBytes.Write(_imageBytesBuffer, 0, _readByteCount);
                 }
-                _returnBytes = _originalBytes.ToArray();
+                _returnBytes = _convertedBytes.ToArray();
                 _tmpFile.Close();
                 _originalBytes.Close();
             }

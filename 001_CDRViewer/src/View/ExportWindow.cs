@@ -95,10 +95,8 @@ namespace CDRViewer.View
             while (this.ThreadCounter > 4)
             { }
 
-            this.AddFilepath(path);
-            // The increment comes after AddFilepath has already returned and decremented, so the
-            // counter can drop below zero between these two steps.
             Interlocked.Increment(ref ThreadCounter);
+            this.AddFilepath(path);
           }
           catch (Exception ex)
           {
@@ -137,9 +135,10 @@ namespace CDRViewer.View
       }
       finally 
       {
-        // Runs on every call, including the call that only marshals to the UI thread and the
-        // nested call it invokes, so one row addition decrements the counter twice.
-        Interlocked.Decrement(ref ThreadCounter);
+        // Only the call that adds the row counts it done, not the call that marshals it to the
+        // UI thread.
+        if (!this.sysDataGridView.InvokeRequired)
+          Interlocked.Decrement(ref ThreadCounter);
       }
     }
 

@@ -105,6 +105,7 @@ namespace CDRViewer.View
                 }
                 else
                     this.sysTextBox1.Text = CommonMessageClass.DestinationPath = null;
+                folderBrowserDialog.Dispose();
             }
             catch (Exception ex)
             {
