@@ -50,8 +50,8 @@ namespace CDRViewer
             this.TLP_Preview = new System.Windows.Forms.TableLayoutPanel();
             this.panel_Slider = new System.Windows.Forms.Panel();
             this.progressBar = new DevComponents.DotNetBar.Controls.ProgressBarX();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lbl_ZoomIn = new System.Windows.Forms.Label();
+            this.lbl_ZoomOut = new System.Windows.Forms.Label();
             this.slider = new DevComponents.DotNetBar.Controls.Slider();
             this.Panel_IMgName = new System.Windows.Forms.Panel();
             this.lbl_ImageName = new System.Windows.Forms.Label();
@@ -149,7 +149,7 @@ namespace CDRViewer
             this.LNPfolderView.Size = new System.Drawing.Size(242, 593);
             this.LNPfolderView.TabIndex = 3;
             this.LNPfolderView.AfterCheck += new LogicNP.FolderViewControl.AfterCheckHandler(this.LNPfolderView_AfterCheck);
-            this.LNPfolderView.AfterSelect += new LogicNP.FolderViewControl.AfterSelectHandler(this.objviewe_AfterSelect);
+            this.LNPfolderView.AfterSelect += new LogicNP.FolderViewControl.AfterSelectHandler(this.LNPfolderView_AfterSelect);
             this.LNPfolderView.Click += new System.EventHandler(this.LNPfolderView_Click);
             this.LNPfolderView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.LNPfolderView_MouseClick);
             // 
@@ -410,8 +410,8 @@ namespace CDRViewer
             // 
             this.panel_Slider.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(237)))), ((int)(((byte)(254)))));
             this.panel_Slider.Controls.Add(this.progressBar);
-            this.panel_Slider.Controls.Add(this.label2);
-            this.panel_Slider.Controls.Add(this.label1);
+            this.panel_Slider.Controls.Add(this.lbl_ZoomIn);
+            this.panel_Slider.Controls.Add(this.lbl_ZoomOut);
             this.panel_Slider.Controls.Add(this.slider);
             this.panel_Slider.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Slider.Location = new System.Drawing.Point(0, 322);
@@ -429,29 +429,29 @@ namespace CDRViewer
             this.progressBar.TabIndex = 1;
             this.progressBar.Visible = false;
             // 
-            // label2
+            // lbl_ZoomIn
             // 
-            this.label2.BackColor = System.Drawing.Color.Transparent;
-            this.label2.Location = new System.Drawing.Point(755, 5);
-            this.label2.Margin = new System.Windows.Forms.Padding(0);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(56, 13);
-            this.label2.TabIndex = 2;
-            this.label2.Text = "Maximize";
-            this.label2.MouseLeave += new System.EventHandler(this.label2_MouseLeave);
-            this.label2.MouseHover += new System.EventHandler(this.label2_MouseHover);
+            this.lbl_ZoomIn.BackColor = System.Drawing.Color.Transparent;
+            this.lbl_ZoomIn.Location = new System.Drawing.Point(755, 5);
+            this.lbl_ZoomIn.Margin = new System.Windows.Forms.Padding(0);
+            this.lbl_ZoomIn.Name = "lbl_ZoomIn";
+            this.lbl_ZoomIn.Size = new System.Drawing.Size(56, 13);
+            this.lbl_ZoomIn.TabIndex = 2;
+            this.lbl_ZoomIn.Text = "Maximize";
+            this.lbl_ZoomIn.MouseLeave += new System.EventHandler(this.lbl_ZoomIn_MouseLeave);
+            this.lbl_ZoomIn.MouseHover += new System.EventHandler(this.lbl_ZoomIn_MouseHover);
             // 
-            // label1
+            // lbl_ZoomOut
             // 
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Location = new System.Drawing.Point(506, 3);
-            this.label1.Margin = new System.Windows.Forms.Padding(0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(52, 16);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "Minimize";
-            this.label1.MouseLeave += new System.EventHandler(this.label1_MouseLeave);
-            this.label1.MouseHover += new System.EventHandler(this.label1_MouseHover);
+            this.lbl_ZoomOut.BackColor = System.Drawing.Color.Transparent;
+            this.lbl_ZoomOut.Location = new System.Drawing.Point(506, 3);
+            this.lbl_ZoomOut.Margin = new System.Windows.Forms.Padding(0);
+            this.lbl_ZoomOut.Name = "lbl_ZoomOut";
+            this.lbl_ZoomOut.Size = new System.Drawing.Size(52, 16);
+            this.lbl_ZoomOut.TabIndex = 1;
+            this.lbl_ZoomOut.Text = "Minimize";
+            this.lbl_ZoomOut.MouseLeave += new System.EventHandler(this.lbl_ZoomOut_MouseLeave);
+            this.lbl_ZoomOut.MouseHover += new System.EventHandler(this.lbl_ZoomOut_MouseHover);
             // 
             // slider
             // 
@@ -845,8 +845,8 @@ namespace CDRViewer
         private System.Windows.Forms.ToolStripMenuItem upgradeToProToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem upgradeToProToolStripMenuItem1;
         public Classes.ImagePanel imagePanel;
-        public System.Windows.Forms.Label label2;
-        public System.Windows.Forms.Label label1;
+        public System.Windows.Forms.Label lbl_ZoomIn;
+        public System.Windows.Forms.Label lbl_ZoomOut;
         private System.Windows.Forms.Panel panel_FolderName;
         private System.Windows.Forms.Label lbl_FolderName;
         private System.Windows.Forms.Panel Panel_IMgName;

@@ -781,8 +781,8 @@ namespace CDRViewer
             try
             {
                 key = null;
-                // F5 sets m_IsRefresh so that objviewe_AfterSelect ignores the selection event a
-                // refresh raises. Any other key clears it.
+                // F5 sets m_IsRefresh so that LNPfolderView_AfterSelect ignores the selection event
+                // a refresh raises. Any other key clears it.
                 if (keyData == Keys.F5)
                 {
                     m_IsRefresh = true;
@@ -893,7 +893,7 @@ namespace CDRViewer
         /// <summary>
         /// Handles after selectioon of folderview
         /// </summary>
-        private void objviewe_AfterSelect(object sender, LogicNP.FolderViewControl.FolderViewEventArgs e)
+        private void LNPfolderView_AfterSelect(object sender, LogicNP.FolderViewControl.FolderViewEventArgs e)
         {
             try
             {
@@ -913,7 +913,7 @@ namespace CDRViewer
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "objviewe_AfterSelect() ", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "LNPfolderView_AfterSelect() ", ex);
             }
         }
 
@@ -1650,55 +1650,55 @@ namespace CDRViewer
             }
         }
 
-        private void label1_MouseHover(object sender, EventArgs e)
+        private void lbl_ZoomOut_MouseHover(object sender, EventArgs e)
         {
             try
             {
                 toolTip.Active = true;
-                toolTip.Show("Minimize   (Ctrl,-)", this.label1);
+                toolTip.Show("Minimize   (Ctrl,-)", this.lbl_ZoomOut);
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "label1_MouseHover()", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "lbl_ZoomOut_MouseHover()", ex);
             }
         }
 
-        private void label1_MouseLeave(object sender, EventArgs e)
+        private void lbl_ZoomOut_MouseLeave(object sender, EventArgs e)
         {
             try
             {
                 toolTip.Active = false;
-                toolTip.Hide(label1);
+                toolTip.Hide(lbl_ZoomOut);
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "label1_MouseLeave()", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "lbl_ZoomOut_MouseLeave()", ex);
             }
         }
 
-        private void label2_MouseHover(object sender, EventArgs e)
+        private void lbl_ZoomIn_MouseHover(object sender, EventArgs e)
         {
             try
             {
                 toolTip.Active = true;
-                toolTip.Show("Maximize   (Ctrl,+)", this.label2);
+                toolTip.Show("Maximize   (Ctrl,+)", this.lbl_ZoomIn);
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "label2_MouseHover()", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "lbl_ZoomIn_MouseHover()", ex);
             }
         }
 
-        private void label2_MouseLeave(object sender, EventArgs e)
+        private void lbl_ZoomIn_MouseLeave(object sender, EventArgs e)
         {
             try
             {
                 toolTip.Active = false;
-                toolTip.Hide(label2);
+                toolTip.Hide(lbl_ZoomIn);
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "label2_MouseLeave()", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "lbl_ZoomIn_MouseLeave()", ex);
             }
         }
 
