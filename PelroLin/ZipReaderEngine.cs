@@ -39,76 +39,20 @@ namespace PelroLin
         /// </summary>
         internal List<string> m_ScannedFilesList;
 
-        private OnFolderFound onFolderFoundEvent;
-
-        private OnFileFound onFileFoundEvent;
-
-        private OnUpdatePercentage onUpdatePercentageEvent;
-
         /// <summary>
         ///  Event raised when Folder is found
         /// </summary>
-        internal event OnFolderFound eveOnFolderFound
-        {
-            add
-            {
-                // The lock keeps concurrent add and remove calls from losing each other's
-                // handlers.
-                lock (this)
-                {
-                    this.onFolderFoundEvent = (OnFolderFound)Delegate.Combine(this.onFolderFoundEvent, value);
-                }
-            }
-            remove
-            {
-                lock (this)
-                {
-                    this.onFolderFoundEvent = (OnFolderFound)Delegate.Remove(this.onFolderFoundEvent, value);
-                }
-            }
-        }
+        internal event OnFolderFound eveOnFolderFound;
 
         /// <summary>
         ///  Event raised when file is found
         /// </summary>
-        internal event OnFileFound eveOnFileFound
-        {
-            add
-            {
-                lock (this)
-                {
-                    this.onFileFoundEvent = (OnFileFound)Delegate.Combine(this.onFileFoundEvent, value);
-                }
-            }
-            remove
-            {
-                lock (this)
-                {
-                    this.onFileFoundEvent = (OnFileFound)Delegate.Remove(this.onFileFoundEvent, value);
-                }
-            }
-        }
+        internal event OnFileFound eveOnFileFound;
 
         /// <summary>
         ///  Event raised when scan percentage changed
         /// </summary>
-        internal event OnUpdatePercentage eveOnUpdatePercentage
-        {
-            add
-            {
-                lock (this)
-                {
-                    this.onUpdatePercentageEvent = (OnUpdatePercentage)Delegate.Combine(this.onUpdatePercentageEvent, value);
-                }
-            }
-            remove
-            {
-                lock (this)
-                {
-                    this.onUpdatePercentageEvent = (OnUpdatePercentage)Delegate.Remove(this.onUpdatePercentageEvent, value);
-                }
-            }
-        }
+        internal event OnUpdatePercentage eveOnUpdatePercentage;
 
         /// <summary>
         /// Reads the input file, or each file below the input folder
@@ -277,8 +221,8 @@ namespace PelroLin
             try
             {
                 //Invoke the folder found object
-                if (onFolderFoundEvent != null)
-                    this.onFolderFoundEvent.Invoke(((SysFolder)p_obj).FolderPath, (SysFolder)p_obj);
+                if (eveOnFolderFound != null)
+                    this.eveOnFolderFound.Invoke(((SysFolder)p_obj).FolderPath, (SysFolder)p_obj);
             }
             catch (Exception ex)
             {
@@ -295,8 +239,8 @@ namespace PelroLin
             try
             {
                 //Invoke the file found object
-                if (onFileFoundEvent != null)
-                    this.onFileFoundEvent.Invoke((SysFile)p_Obj);
+                if (eveOnFileFound != null)
+                    this.eveOnFileFound.Invoke((SysFile)p_Obj);
             }
             catch (Exception ex)
             {
