@@ -309,7 +309,7 @@ namespace CDRViewer
         {
             try
             {
-                this.toolTip.Show("Select All  (Ctrl+A)", (IWin32Window)headerChkBox, 4000);
+                this.toolTip.Show("Select All  (Ctrl+A)", headerChkBox, 4000);
             }
             catch (Exception) { }
         }
@@ -704,11 +704,9 @@ namespace CDRViewer
         {
             try
             {
-                int caseSwitch = marker;
-
                 // Presenter markers: 0 shows "Loading...", 1 refreshes the grid, 2 is passed to
                 // the folder worker's progress report.
-                switch (caseSwitch)
+                switch (marker)
                 {
                     case 0:
                         SetLabelText();
@@ -780,7 +778,6 @@ namespace CDRViewer
             string key = null;
             try
             {
-                key = null;
                 // F5 sets m_IsRefresh so that LNPfolderView_AfterSelect ignores the selection event
                 // a refresh raises. Any other key clears it.
                 if (keyData == Keys.F5)
@@ -1222,12 +1219,6 @@ namespace CDRViewer
             string methodName = "bgWorker_ProgressChanged";
             try
             {
-                int rows = 0;
-                if (SysCdrDataGridView.Rows != null)
-                {
-                    rows = SysCdrDataGridView.Rows.Count;
-                }
-
                 // Only progress 0 is acted on here; other values are ignored.
                 if (e.ProgressPercentage == 0)
                 {
@@ -1260,7 +1251,7 @@ namespace CDRViewer
                 // Read the web site to be displayed
                 string publisherWebSite = System.Configuration.ConfigurationManager.AppSettings["ProductURL"].ToString();
 
-                SysUtil.ShowAboutUs(new AboutUsParams() { ProductName = CommonMessageClass.CompanyName + " " + CommonMessageClass.ProductName, ProductVersion = "v" + CommonMessageClass.Version + ".0.0", ProductWebSite = publisherWebSite, CompanyName = CommonMessageClass.CompanyName, Year = CommonMessageClass.YEAR.ToString() });
+                SysUtil.ShowAboutUs(new AboutUsParams() { ProductName = CommonMessageClass.CompanyName + " " + CommonMessageClass.ProductName, ProductVersion = "v" + CommonMessageClass.Version + ".0.0", ProductWebSite = publisherWebSite, CompanyName = CommonMessageClass.CompanyName, Year = CommonMessageClass.YEAR });
             }
             catch (Exception ex)
             {
@@ -1392,7 +1383,7 @@ namespace CDRViewer
             {
                 // Zoom is the slider value times 0.02. The slider range 10-200 maps to a zoom of
                 // 0.2-4.0, and 100 maps to 2.0.
-                this.imagePanel.Zoom = (float)this.slider.Value * (float)0.02;
+                this.imagePanel.Zoom = this.slider.Value * 0.02F;
                 Application.DoEvents();
             }
             catch (Exception ex)
@@ -1406,7 +1397,7 @@ namespace CDRViewer
             try
             {
                 // The slider position is copied to the shared SliderMarker before zooming.
-                Classes.CommonMessageClass.SliderMarker = this.slider.Value;
+                CommonMessageClass.SliderMarker = this.slider.Value;
 
                 PictureBoxZoom();
                 Application.DoEvents();
@@ -1760,11 +1751,10 @@ namespace CDRViewer
                     // Children are handled by calling this method again for each child, so the
                     // whole subtree gets the same check state. The same event-args object is
                     // reused with its Node swapped.
-                    foreach (LogicNP.FolderViewControl.FOVTreeNode childNodes in e.Node.GetChildNodes())
+                    foreach (LogicNP.FolderViewControl.FOVTreeNode childNode in e.Node.GetChildNodes())
                     {
-                        LogicNP.FolderViewControl.FolderViewEventArgs args = e;
-                        args.Node = childNodes;
-                        LNPfolderView_AfterCheck(new LogicNP.FolderViewControl.FolderView(), args);
+                        e.Node = childNode;
+                        LNPfolderView_AfterCheck(new LogicNP.FolderViewControl.FolderView(), e);
                     }
                 }
             }
@@ -1806,7 +1796,6 @@ namespace CDRViewer
                         CommonMessageClass.StopExport = false;
                         m_ExportWindow = new ExportWindow();
 
-                        m_ExportWindow.m_SelecedFiles = null;
                         m_ExportWindow.m_SelecedFiles = this.m_ObjMainFrmPresenter.m_SelctedCDRFilesList;
 
                         m_ExportWindow.AddtoGridView();
@@ -1814,10 +1803,9 @@ namespace CDRViewer
                         // set destination folder
                         if (Environment.GetFolderPath(Environment.SpecialFolder.Desktop) == CommonMessageClass.DestinationPath)
                         {
-                            SysLinkLabel DestPath = m_ExportWindow.sysDestpath;
-                            string Path = CommonMessageClass.DestinationPath + "\\" + CommonMessageClass.CompanyName + " " + CommonMessageClass.ProductName;
-                            CommonMessageClass.DestinationPath = Path;
-                            DestPath.Text = Path;
+                            string destinationPath = CommonMessageClass.DestinationPath + "\\" + CommonMessageClass.CompanyName + " " + CommonMessageClass.ProductName;
+                            CommonMessageClass.DestinationPath = destinationPath;
+                            m_ExportWindow.sysDestpath.Text = destinationPath;
                             if (!Directory.Exists(CommonMessageClass.DestinationPath))
                             {
                                 Directory.CreateDirectory(CommonMessageClass.DestinationPath);
@@ -1889,10 +1877,9 @@ namespace CDRViewer
                     {
                         SysCdrDataGridView.Rows[e.RowIndex].Cells[0].Value = true;
                         m_ObjMainFrmPresenter.SelectCDRFiles(true, SysCdrDataGridView.Rows[e.RowIndex].Cells[4].Value.ToString());
-                        IEnumerable<DataGridViewRow> checkedRows = null;
                         // Casting the cell value to bool throws if a row's checkbox cell is null;
                         // the exception is caught and logged below.
-                        checkedRows = SysCdrDataGridView.Rows.Cast<DataGridViewRow>().Where(row => ((bool)(row.Cells[0].Value)).Equals(true));
+                        IEnumerable<DataGridViewRow> checkedRows = SysCdrDataGridView.Rows.Cast<DataGridViewRow>().Where(row => ((bool)(row.Cells[0].Value)).Equals(true));
                         // The header is checked in code only when every row is now checked, again
                         // without making the header handler run over the rows.
                         if (checkedRows != null && checkedRows.Count() == SysCdrDataGridView.Rows.Count)

@@ -67,7 +67,7 @@ namespace PelroLin
         ///FilePath
         public PelroLin(string p_ReaderID, string p_FilePath)
         {
-            FileExtensionList = new Dictionary<string, SysFile>(); ;
+            FileExtensionList = new Dictionary<string, SysFile>();
             m_ZippedFolders = new Dictionary<string, SysFolder>();
 
             m_ReaderID = p_ReaderID;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.IO;
-using System.Text;
 using TORTEZA.FileSystemItems;
 using TORTEZA.MemoryMappedFiles;
 using TORTEZA.MailExaminerCommon;
@@ -531,7 +530,6 @@ namespace PelroLin
                 f_objBinaryReader = new BinaryReader(f_objFileStream);
 
                 //Fixted Header of 30 bytes
-                f_bytFixedData = new byte[30];
                 f_bytFixedData = f_objBinaryReader.ReadBytes(30);
                 try
                 {
@@ -542,8 +540,7 @@ namespace PelroLin
 
                     try
                     {
-                        f_bytFileName = new byte[(int)fileNameLength];
-                        f_bytFileName = f_objBinaryReader.ReadBytes((int)fileNameLength);
+                        f_bytFileName = f_objBinaryReader.ReadBytes(fileNameLength);
                         f_strFileName = System.Text.Encoding.UTF8.GetString(f_bytFileName);
                     }
                     catch (Exception ex)
@@ -753,7 +750,7 @@ namespace PelroLin
                 {
                     if (p_objOffsetEntry.ZipLocalHeader.ExtraFieldLength > 0)
                     {
-                        f_objBinaryReader.ReadBytes((int)p_objOffsetEntry.ZipLocalHeader.ExtraFieldLength);
+                        f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.ExtraFieldLength);
                     }
 
                     #region Read File data into byte[]
@@ -767,12 +764,10 @@ namespace PelroLin
                             byte[] f_bytCompressed = f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.CompressedSize);
                             uncompress(source, ref p_objOffsetEntry.ZipLocalHeader.UncompressedSize, f_bytCompressed, f_bytCompressed.Length);
 
-                            p_objOffsetEntry.FileData = new byte[p_objOffsetEntry.ZipLocalHeader.UncompressedSize];
                             p_objOffsetEntry.FileData = source;
                         }
                         else
                         {
-                            p_objOffsetEntry.FileData = new byte[p_objOffsetEntry.ZipLocalHeader.CompressedSize];
                             p_objOffsetEntry.FileData = f_objBinaryReader.ReadBytes(p_objOffsetEntry.ZipLocalHeader.CompressedSize);
                         }
                     }
@@ -952,17 +947,16 @@ namespace PelroLin
             byte[] f_bytFileName = null;
             FileStream f_objFileStream = null;
             BinaryReader f_objBinaryReader = null;
-            ZipLocalHeader f_objZipLocalHeader = new ZipLocalHeader(); ;
+            ZipLocalHeader f_objZipLocalHeader = new ZipLocalHeader();
 
             try
             {
-                f_objZipLocalHeader.Signature = (int)67324752;
+                f_objZipLocalHeader.Signature = 67324752;
                 f_objFileStream = new System.IO.FileStream(m_strZipFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 f_objFileStream.Position = p_objZipEntry.StartOffset;
                 f_objBinaryReader = new BinaryReader(f_objFileStream);
 
                 //Fixted Header of 30 bytes
-                f_bytFixedData = new byte[30];
                 f_bytFixedData = f_objBinaryReader.ReadBytes(30);
                 try
                 {
@@ -992,8 +986,7 @@ namespace PelroLin
 
                     try
                     {
-                        f_bytFileName = new byte[(int)f_objZipLocalHeader.FileNameLength];
-                        f_bytFileName = f_objBinaryReader.ReadBytes((int)f_objZipLocalHeader.FileNameLength);
+                        f_bytFileName = f_objBinaryReader.ReadBytes(f_objZipLocalHeader.FileNameLength);
 
                         p_objZipEntry.int_compressed = f_objZipLocalHeader.CompressedSize;
                         p_objZipEntry.int_uncompressed = f_objZipLocalHeader.UncompressedSize;

@@ -133,8 +133,7 @@ namespace CDRViewer.Presenter
                             {
                                 try
                                 {
-                                    StringBuilder sb = null;
-                                    sb = new StringBuilder();
+                                    StringBuilder sb = new StringBuilder();
                                     // Values are joined without quoting, so a path holding a comma
                                     // shifts the columns for that row.
                                     sb.Append(key + "," + m_ObjManager.m_CDRFileNames[key]);
@@ -160,8 +159,7 @@ namespace CDRViewer.Presenter
                         {
                             try
                             {
-                                StringBuilder sb = null;
-                                sb = new StringBuilder();
+                                StringBuilder sb = new StringBuilder();
                                 // Each row ends with a trailing comma, which gives a third, empty
                                 // column after Status.
                                 sb.Append(key + ",");
@@ -278,9 +276,9 @@ namespace CDRViewer.Presenter
                 string Status = null;
                 // Progress codes used by m_BgWorker_DoWork: 0 preview started with no path, 1 file
                 // in progress, 2 file read, 3 file cancelled or failed.
-                switch (e.ProgressPercentage.ToString())
+                switch (e.ProgressPercentage)
                 {
-                    case "0":
+                    case 0:
                         if (eveOnProcess != null)
                         {
                             eveOnProcess(true);
@@ -288,7 +286,7 @@ namespace CDRViewer.Presenter
 
 
                         break;
-                    case "1":
+                    case 1:
                         if (eveExportReportDelegate != null)
                         {
                             Status = "In-progress";
@@ -296,7 +294,7 @@ namespace CDRViewer.Presenter
                         }
 
                         break;
-                    case "2":
+                    case 2:
                         if (eveExportReportDelegate != null)
                         {
                             Status = "Completed";
@@ -306,7 +304,7 @@ namespace CDRViewer.Presenter
                             Status = "Done";
                         }
                         break;
-                    case "3":
+                    case 3:
                         if (eveExportReportDelegate != null)
                         {
                             Status = "Cancel";
@@ -415,7 +413,6 @@ namespace CDRViewer.Presenter
                     MyBufferStream = new MemoryStream();
                     objExt.IsContainFolderPath = true;
                     objExt.ExtractFile("Preview",MyBufferStream);
-                    abFile = new byte[MyBufferStream.Length];
                     abFile = MyBufferStream.ToArray();
 
                     File.WriteAllBytes(tmpImagepath, abFile);
@@ -625,8 +622,6 @@ namespace CDRViewer.Presenter
             string m_CDRFile = null;
             try
             {
-                m_CDRFileSize = -1;
-                m_CDRModifiedDate = DateTime.MinValue;
                 m_CDRFile = (string)p_ThreadData;
 
                 FileInfo objFI = new FileInfo(m_CDRFile);

@@ -101,7 +101,7 @@ namespace CDRViewer.View
                 if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
                 {
                     //Add Selected Folder status to textbox
-                    this.sysTextBox1.Text = CommonMessageClass.DestinationPath = folderBrowserDialog.SelectedPath.ToString();
+                    this.sysTextBox1.Text = CommonMessageClass.DestinationPath = folderBrowserDialog.SelectedPath;
                 }
                 else
                     this.sysTextBox1.Text = CommonMessageClass.DestinationPath = null;

@@ -117,8 +117,7 @@ namespace CDRViewer.View
       {
         if (!this.sysDataGridView.InvokeRequired)
         {
-          string path = null;
-          path = (string)obj;
+          string path = (string)obj;
 
           lock (m_ObjLock)
           {
