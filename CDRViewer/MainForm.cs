@@ -505,7 +505,7 @@ namespace CDRViewer
                         // Progress is completed files as a percentage of all selected files, using
                         // integer division: 3 done of 8 selected gives 300 / 8 = 37.
                         m_ExportedCount++;
-                        int progress = m_ExportedCount * 100 / m_ObjMainFrmPresenter.m_SelctedCDRFilesList.Count;
+                        int progress = m_ExportedCount * 100 / m_ObjMainFrmPresenter.m_SelectedCDRFilesList.Count;
                         m_ExportWindow.sysProgressBar1.Value = progress;
                     }
                     // A cancelled export fills the bar so that the check below disables the Stop
@@ -574,8 +574,8 @@ namespace CDRViewer
         /// <summary>
         /// Displays image in preview
         /// </summary>
-        /// <param name="p_tmpImgPaath"></param>
-        private void m_ObjMainFrmPresenter_eveOndisplayImage(string p_tmpImgPaath)
+        /// <param name="p_tmpImgPath"></param>
+        private void m_ObjMainFrmPresenter_eveOndisplayImage(string p_tmpImgPath)
         {
             try
             {
@@ -583,7 +583,7 @@ namespace CDRViewer
                 {
                     // The file is read fully into memory first, so the image is decoded from a
                     // byte copy and not from an open file handle.
-                    byte[] imgByteArr = File.ReadAllBytes(p_tmpImgPaath);
+                    byte[] imgByteArr = File.ReadAllBytes(p_tmpImgPath);
                     using (MemoryStream ms = new System.IO.MemoryStream(imgByteArr))
                     {
                         imagePanel.Image = null;
@@ -712,7 +712,7 @@ namespace CDRViewer
                         SetLabelText();
                         break;
                     case 1:
-                        SetDatSource();
+                        SetDataSource();
                         break;
                     case 2:
                         bgWorker.ReportProgress(2);
@@ -960,7 +960,7 @@ namespace CDRViewer
             string methodName = "bgWorker_DoWork()";
             try
             {
-                SetDatSource();
+                SetDataSource();
                 // Progress 0 makes bgWorker_ProgressChanged show "Loading..." and the processing
                 // form on the UI thread.
                 this.bgWorker.ReportProgress(0);
@@ -968,7 +968,7 @@ namespace CDRViewer
                 string p_Path = (string)e.Argument;
                 // The file selection list is cleared for every new folder, so checked files from
                 // the previous folder are not exported.
-                m_ObjMainFrmPresenter.m_SelctedCDRFilesList.Clear();
+                m_ObjMainFrmPresenter.m_SelectedCDRFilesList.Clear();
                 m_ObjMainFrmPresenter.GetCDRFiles(p_Path, ref bgWorker);
 
                 // GetCDRFiles may start its own threads. Polling every 200 ms until ThreadCounter
@@ -988,13 +988,13 @@ namespace CDRViewer
         /// <summary>
         /// Sets datasource
         /// </summary>
-        private void SetDatSource()
+        private void SetDataSource()
         {
             try
             {
                 if (SysCdrDataGridView.InvokeRequired)
                 {
-                    SysCdrDataGridView.Invoke(new InvokeDelegate(SetDatSource));
+                    SysCdrDataGridView.Invoke(new InvokeDelegate(SetDataSource));
                 }
                 else
                 {
@@ -1279,7 +1279,7 @@ namespace CDRViewer
                 }
 
 
-                ExcuteSelection(e.RowIndex);
+                ExecuteSelection(e.RowIndex);
             }
             catch (Exception ex)
             {
@@ -1287,7 +1287,7 @@ namespace CDRViewer
             }
         }
 
-        private void ExcuteSelection(int p_RowIndex)
+        private void ExecuteSelection(int p_RowIndex)
         {
             try
             {
@@ -1313,7 +1313,7 @@ namespace CDRViewer
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "ExcuteSelection", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "ExecuteSelection", ex);
             }
         }
         /// <summary>
@@ -1420,7 +1420,7 @@ namespace CDRViewer
 
         #endregion Common Functions
 
-        private void upgreadeToProToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void upgradeToProToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1428,7 +1428,7 @@ namespace CDRViewer
             }
             catch (Exception ex)
             {
-                CommonMessageClass.ObjLogger.LogError(ClassName, "upgreadeToProToolStripMenuItem1_Click()", ex);
+                CommonMessageClass.ObjLogger.LogError(ClassName, "upgradeToProToolStripMenuItem1_Click()", ex);
             }
         }
 
@@ -1632,7 +1632,7 @@ namespace CDRViewer
                     int selectedRow = this.SysCdrDataGridView.CurrentRow.Index;
 
 
-                    ExcuteSelection(selectedRow);
+                    ExecuteSelection(selectedRow);
                 }
             }
             catch (Exception ex)
@@ -1724,7 +1724,7 @@ namespace CDRViewer
                     {
                         int selectedRow = this.SysCdrDataGridView.CurrentRow.Index;
 
-                        ExcuteSelection(selectedRow);
+                        ExecuteSelection(selectedRow);
                     }
                 }
             }
@@ -1772,7 +1772,7 @@ namespace CDRViewer
             try
             {
 
-                if (this.m_ObjMainFrmPresenter.m_SelctedCDRFilesList.Count > 0)
+                if (this.m_ObjMainFrmPresenter.m_SelectedCDRFilesList.Count > 0)
                 {
                     //show export options before export
                     ExportOption ObjExport = new ExportOption();
@@ -1796,7 +1796,7 @@ namespace CDRViewer
                         CommonMessageClass.StopExport = false;
                         m_ExportWindow = new ExportWindow();
 
-                        m_ExportWindow.m_SelecedFiles = this.m_ObjMainFrmPresenter.m_SelctedCDRFilesList;
+                        m_ExportWindow.m_SelectedFiles = this.m_ObjMainFrmPresenter.m_SelectedCDRFilesList;
 
                         m_ExportWindow.AddtoGridView();
 

@@ -33,14 +33,14 @@ namespace PelroLin
 
         internal bool m_breadQueue = true;
 
-        private char[] f_invalid = Path.GetInvalidFileNameChars();
+        private char[] m_InvalidFileNameChars = Path.GetInvalidFileNameChars();
         internal bool m_bStopProcess = false;
         private Random m_objRandom = new Random();
 
         internal delegate void FileFound(object p_Obj);
         internal delegate void FolderFound(object p_obj);
-        internal delegate void FolderItemsCompletion(object p_oFlderCompletion);
-        internal delegate void UpdatePercentage(Int32 p_iPercentatge);
+        internal delegate void FolderItemsCompletion(object p_oFolderCompletion);
+        internal delegate void UpdatePercentage(Int32 p_iPercentage);
         internal event FolderFound eveFolderFound;
         internal event FileFound eveFileFound;
         internal event UpdatePercentage evePercentage;
@@ -450,11 +450,11 @@ namespace PelroLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsPKMarkerFound_(ref byte[] p_bytMailData, ref int p_iIndex)
+        private bool IsPKMarkerFound_(ref byte[] p_bytZipData, ref int p_iIndex)
         {
-            if (p_bytMailData[p_iIndex] == 0x50 && p_bytMailData[p_iIndex + 1] == 0x4b &&
-                p_bytMailData[p_iIndex + 2] == 0x03 && p_bytMailData[p_iIndex + 3] == 0x04
-                && p_bytMailData[p_iIndex + 4] == m_BytArrExtractVer[0] && p_bytMailData[p_iIndex + 5] == m_BytArrExtractVer[1])
+            if (p_bytZipData[p_iIndex] == 0x50 && p_bytZipData[p_iIndex + 1] == 0x4b &&
+                p_bytZipData[p_iIndex + 2] == 0x03 && p_bytZipData[p_iIndex + 3] == 0x04
+                && p_bytZipData[p_iIndex + 4] == m_BytArrExtractVer[0] && p_bytZipData[p_iIndex + 5] == m_BytArrExtractVer[1])
             {
                 return true;
             }
@@ -462,29 +462,29 @@ namespace PelroLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool IsPKMarkerFound(ref byte[] p_bytMailData, ref int p_iIndex, ref bool isPkFound, ref long f_lOffset)
+        private bool IsPKMarkerFound(ref byte[] p_bytZipData, ref int p_iIndex, ref bool isPkFound, ref long p_lOffset)
         {
             isPkFound = false;
             try
             {
-                if (p_bytMailData[p_iIndex] == 0x50 && p_bytMailData[p_iIndex + 1] == 0x4b &&
-                    p_bytMailData[p_iIndex + 2] == 0x03 && p_bytMailData[p_iIndex + 3] == 0x04)
+                if (p_bytZipData[p_iIndex] == 0x50 && p_bytZipData[p_iIndex + 1] == 0x4b &&
+                    p_bytZipData[p_iIndex + 2] == 0x03 && p_bytZipData[p_iIndex + 3] == 0x04)
                 {
                     isPkFound = true;
 
                     if (m_BytArrExtractVer == null)
                     {
                         m_BytArrExtractVer = new byte[2];
-                        m_BytArrExtractVer[0] = p_bytMailData[p_iIndex + 4];
-                        m_BytArrExtractVer[1] = p_bytMailData[p_iIndex + 5];
+                        m_BytArrExtractVer[0] = p_bytZipData[p_iIndex + 4];
+                        m_BytArrExtractVer[1] = p_bytZipData[p_iIndex + 5];
                     }
 
-                    if (p_bytMailData[p_iIndex + 4] == m_BytArrExtractVer[0] && p_bytMailData[p_iIndex + 5] == m_BytArrExtractVer[1])
+                    if (p_bytZipData[p_iIndex + 4] == m_BytArrExtractVer[0] && p_bytZipData[p_iIndex + 5] == m_BytArrExtractVer[1])
                     {
                         return true;
                     }
 
-                    return checkValidPK(ref p_bytMailData, ref p_iIndex, ref f_lOffset);
+                    return checkValidPK(ref p_bytZipData, ref p_iIndex, ref p_lOffset);
                 }
             }
             catch (Exception ex)
@@ -495,14 +495,14 @@ namespace PelroLin
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool checkValidPK(ref byte[] p_bytMailData, ref int p_iIndex, ref long f_lOffset)
+        private bool checkValidPK(ref byte[] p_bytZipData, ref int p_iIndex, ref long p_lOffset)
         {
             string f_strFileName = null;
             bool f_bRet = false;
 
             try
             {
-                f_strFileName = init_ZipLocalHeader((int)f_lOffset);
+                f_strFileName = init_ZipLocalHeader((int)p_lOffset);
                 string f_info = Path.GetFileName(f_strFileName);
             }
             catch (Exception ex)
@@ -612,9 +612,9 @@ namespace PelroLin
 
                             Read_FileEntry(f_objCFile, f_objZipEntry);
 
-                            float f_fltStartOffset = (((float)f_objZipEntry.EndOffset / (float)f_objCFile.Length));
+                            float f_fltProgress = (((float)f_objZipEntry.EndOffset / (float)f_objCFile.Length));
 
-                            int f_iPercent = (int)(f_fltStartOffset * 100);
+                            int f_iPercent = (int)(f_fltProgress * 100);
                             if (f_iPercent > 0 && f_iPercent <= 100)
                             {
                                 if (evePercentage != null)
@@ -659,9 +659,9 @@ namespace PelroLin
 
                             Read_FileEntry(f_objCFile, f_objZipEntry);
 
-                            float f_fltStartOffset = (((float)f_objZipEntry.EndOffset / (float)f_objCFile.Length));
+                            float f_fltProgress = (((float)f_objZipEntry.EndOffset / (float)f_objCFile.Length));
 
-                            int f_iPercent = (int)(f_fltStartOffset * 100);
+                            int f_iPercent = (int)(f_fltProgress * 100);
                             if (f_iPercent > 0 && f_iPercent <= 100)
                             {
                                 if (evePercentage != null)
@@ -919,7 +919,7 @@ namespace PelroLin
             string f_strMethodName = "ReplaceSpecialChar";
             try
             {
-                foreach (char item in f_invalid)
+                foreach (char item in m_InvalidFileNameChars)
                 {
                     if (item != '/')
                     {

@@ -199,16 +199,16 @@ namespace PelroLin
         ///  Call back from ZipFile class when all files/folders completed their part
         ///  Currently not used in this class
         /// </summary>
-        /// <param name="p_oFlderCompletion"></param>
-        private void f_ObjZipFile_eveGetFolderCompletion(object p_oFlderCompletion)
+        /// <param name="p_oFolderCompletion"></param>
+        private void f_ObjZipFile_eveGetFolderCompletion(object p_oFolderCompletion)
         {
         }
 
         /// <summary>
         /// Call back from ZipFile class currently not used
         /// </summary>
-        /// <param name="p_iPercentatge"></param>
-        private void f_ObjZipFile_evePercentage(int p_iPercentatge)
+        /// <param name="p_iPercentage"></param>
+        private void f_ObjZipFile_evePercentage(int p_iPercentage)
         {
         }
 

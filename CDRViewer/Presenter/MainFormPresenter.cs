@@ -27,9 +27,9 @@ namespace CDRViewer.Presenter
     {
         public int ThreadCounter = 0;
         public int FileCount = 0;
-        internal List<string> m_SelctedFolderList;
+        internal List<string> m_SelectedFolderList;
         int m_Percent = 0;
-        internal List<string> m_SelctedCDRFilesList;
+        internal List<string> m_SelectedCDRFilesList;
         internal delegate void ExportReportDelegate(string p_FilePath, string Status);
         /// <summary>
         /// Keyed by file path; holds the last status reported for each file in the current run and
@@ -66,11 +66,11 @@ namespace CDRViewer.Presenter
 
         public int THREAD_POOL_LIMIT { get; set; }
         public bool m_Flag { get; set; }
-        public int PrgressPercent { get { return m_Percent; } set { m_Percent = value; } }
+        public int ProgressPercent { get { return m_Percent; } set { m_Percent = value; } }
         public MainFormPresenter(MainForm p_objMainForm)
         {
-            m_SelctedFolderList = new List<string>();
-            m_SelctedCDRFilesList = new List<string>();
+            m_SelectedFolderList = new List<string>();
+            m_SelectedCDRFilesList = new List<string>();
             m_StatusDictionary = new Dictionary<string, string>();
             m_SrcFilesDT = new DataTable();
             m_PreviewBGWorker = new BackgroundWorker();
@@ -98,15 +98,15 @@ namespace CDRViewer.Presenter
 
         private void m_BgWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            string m_TempFilePath = null;
-            Boolean m_IsExport = false;
+            string tempFilePath = null;
+            Boolean isExport = false;
             try
             {
                 // e.Result is always the two-element array built in the finally block of
                 // m_BgWorker_DoWork: [0] temp PNG path, which may be null or point to no file, and
                 // [1] the export flag.
-                m_TempFilePath = (string)((object[])e.Result)[0];
-                m_IsExport = (bool)((object[])e.Result)[1];
+                tempFilePath = (string)((object[])e.Result)[0];
+                isExport = (bool)((object[])e.Result)[1];
                 System.Windows.Forms.Application.DoEvents();
 
                 CommonMessageClass.OriginalImg_Width = 0;
@@ -115,17 +115,17 @@ namespace CDRViewer.Presenter
                 {
                     // The handler must finish using the PNG before returning, because the finally
                     // block below deletes it.
-                    eveOndisplayImage(m_TempFilePath);
+                    eveOndisplayImage(tempFilePath);
                 }
                 CommonMessageClass.IsReadingData = false;
-                if (m_IsExport)
+                if (isExport)
                 {
                     if (m_ObjManager.m_CDRFileNames.Keys.Count > 0)
                     {
                         // The name carries a timestamp down to the second in dd-MM-yyyy HH-mm-ss
                         // form, so two runs within the same second write to the same file.
-                        string m_DestPath = CommonMessageClass.DestinationPath + "\\" + "ChangeFileName_" + DateTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".csv";
-                        FileStream objFile = new FileStream(m_DestPath, FileMode.Create, FileAccess.Write);
+                        string destPath = CommonMessageClass.DestinationPath + "\\" + "ChangeFileName_" + DateTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".csv";
+                        FileStream objFile = new FileStream(destPath, FileMode.Create, FileAccess.Write);
                         using (StreamWriter objExportCSV = new StreamWriter(objFile))
                         {
                             objExportCSV.WriteLine("Source CDR File" + ", " + "Changed File Name");
@@ -150,11 +150,11 @@ namespace CDRViewer.Presenter
 
 
                     // Written for every export run, even when no file names changed.
-                    string m_ReportDestPath = CommonMessageClass.DestinationPath + "\\" + "StatusReport_" + DateTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".csv";
-                    FileStream m_ReportObjFile = new FileStream(m_ReportDestPath, FileMode.Create, FileAccess.Write);
-                    using (StreamWriter m_ReportExportCSV = new StreamWriter(m_ReportObjFile))
+                    string reportDestPath = CommonMessageClass.DestinationPath + "\\" + "StatusReport_" + DateTime.Now.ToString("dd-MM-yyyy HH-mm-ss") + ".csv";
+                    FileStream reportObjFile = new FileStream(reportDestPath, FileMode.Create, FileAccess.Write);
+                    using (StreamWriter reportExportCSV = new StreamWriter(reportObjFile))
                     {
-                        m_ReportExportCSV.WriteLine("CDR File Path" + "," + "Status");
+                        reportExportCSV.WriteLine("CDR File Path" + "," + "Status");
                         foreach (string key in m_StatusDictionary.Keys)
                         {
                             try
@@ -164,7 +164,7 @@ namespace CDRViewer.Presenter
                                 // column after Status.
                                 sb.Append(key + ",");
                                 sb.Append(m_StatusDictionary[key] + ",");
-                                m_ReportExportCSV.WriteLine(sb);
+                                reportExportCSV.WriteLine(sb);
                             }
                             catch (Exception ex)
                             {
@@ -172,7 +172,7 @@ namespace CDRViewer.Presenter
                             }
 
                         }
-                        m_ReportExportCSV.Close();
+                        reportExportCSV.Close();
                         // StopExport is read only after every file has been reported, so a stopped
                         // run still produces a full report with "Cancel" entries.
                         if (CommonMessageClass.StopExport)
@@ -202,9 +202,9 @@ namespace CDRViewer.Presenter
                 try
                 {
                     eveOnProcess(false);
-                    if (File.Exists(m_TempFilePath))
+                    if (File.Exists(tempFilePath))
                     {
-                        File.Delete(m_TempFilePath);
+                        File.Delete(tempFilePath);
                     }
                 }
                 catch (Exception Ex)
@@ -247,16 +247,16 @@ namespace CDRViewer.Presenter
             {
                 if (p_Selected)
                 {
-                    if (!m_SelctedCDRFilesList.Contains(p_Path))
+                    if (!m_SelectedCDRFilesList.Contains(p_Path))
                     {
-                        m_SelctedCDRFilesList.Add(p_Path);
+                        m_SelectedCDRFilesList.Add(p_Path);
                     }
                 }
                 else
                 {
-                    if (m_SelctedCDRFilesList.Contains(p_Path))
+                    if (m_SelectedCDRFilesList.Contains(p_Path))
                     {
-                        m_SelctedCDRFilesList.Remove(p_Path);
+                        m_SelectedCDRFilesList.Remove(p_Path);
                     }
                 }
             }
@@ -271,7 +271,7 @@ namespace CDRViewer.Presenter
 
             try
             {
-                string m_FilePath = (string)e.UserState;
+                string filePath = (string)e.UserState;
 
                 string Status = null;
                 // Progress codes used by m_BgWorker_DoWork: 0 preview started with no path, 1 file
@@ -290,7 +290,7 @@ namespace CDRViewer.Presenter
                         if (eveExportReportDelegate != null)
                         {
                             Status = "In-progress";
-                            eveExportReportDelegate(m_FilePath, Status);
+                            eveExportReportDelegate(filePath, Status);
                         }
 
                         break;
@@ -298,7 +298,7 @@ namespace CDRViewer.Presenter
                         if (eveExportReportDelegate != null)
                         {
                             Status = "Completed";
-                            eveExportReportDelegate(m_FilePath, Status);
+                            eveExportReportDelegate(filePath, Status);
                             // The export handler receives "Completed" while the status report
                             // records "Done".
                             Status = "Done";
@@ -308,7 +308,7 @@ namespace CDRViewer.Presenter
                         if (eveExportReportDelegate != null)
                         {
                             Status = "Cancel";
-                            eveExportReportDelegate(m_FilePath, Status);
+                            eveExportReportDelegate(filePath, Status);
                         }
                         break;
                 }
@@ -317,13 +317,13 @@ namespace CDRViewer.Presenter
                 // a later code for the same path replaces the earlier status.
                 if (e.ProgressPercentage != 0)
                 {
-                    if (m_StatusDictionary.Keys.Contains(m_FilePath))
+                    if (m_StatusDictionary.Keys.Contains(filePath))
                     {
-                        m_StatusDictionary[m_FilePath] = Status;
+                        m_StatusDictionary[filePath] = Status;
                     }
                     else
                     {
-                        m_StatusDictionary.Add(m_FilePath, Status);
+                        m_StatusDictionary.Add(filePath, Status);
                     }
                 }
             }
@@ -338,22 +338,22 @@ namespace CDRViewer.Presenter
         private void m_BgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             String tmpImagepath = null;
-            string m_Path = null;
+            string path = null;
             SevenZipExtractor objExt = null;
             MemoryStream MyBufferStream = null;
             byte[] abFile = null;
-            Boolean m_IsExport = false;
+            Boolean isExport = false;
             try
             {
                 // The second argument element is read as the export flag; ReadCDR fills it with
                 // its p_IsRecovered value.
-                m_IsExport = (Boolean)((object[])e.Argument)[1];
-                if (!m_IsExport)
+                isExport = (Boolean)((object[])e.Argument)[1];
+                if (!isExport)
                 {
                     m_PreviewBGWorker.ReportProgress(0);
                     if (((object[])e.Argument)[0] != null)
                     {
-                        m_Path = CommonMessageClass.SelectedImagePath = (string)((object[])e.Argument)[0];
+                        path = CommonMessageClass.SelectedImagePath = (string)((object[])e.Argument)[0];
                     }
                 }
                 // A new Manager is created for every run, so its renamed-file list only covers
@@ -362,10 +362,10 @@ namespace CDRViewer.Presenter
                 m_ObjManager.eveDiskFull -= new Manager.DiskFull(m_ObjManager_eveDiskFull);
                 m_ObjManager.eveDiskFull += new Manager.DiskFull(m_ObjManager_eveDiskFull);
 
-                if (m_IsExport)
+                if (isExport)
                 {
                     Thread.Sleep(3000);
-                    foreach (string p in m_SelctedCDRFilesList)
+                    foreach (string p in m_SelectedCDRFilesList)
                     {
                         try
                         {
@@ -378,7 +378,7 @@ namespace CDRViewer.Presenter
                                 continue;
                             }
                             m_PreviewBGWorker.ReportProgress(1, p);
-                            m_Path = CommonMessageClass.SelectedImagePath = p;
+                            path = CommonMessageClass.SelectedImagePath = p;
                             if (m_ObjManager.CallReader(p))
                             {
                                 m_PreviewBGWorker.ReportProgress(2, p);
@@ -400,7 +400,7 @@ namespace CDRViewer.Presenter
                     }
                 }
 
-                // After an export, m_Path holds the last file processed, so the preview shown
+                // After an export, path holds the last file processed, so the preview shown
                 // afterwards comes from that file.
                 tmpImagepath = CommonMessageClass.TempFolderPath + "\\" + Guid.NewGuid() + ".png";
                 try
@@ -408,7 +408,7 @@ namespace CDRViewer.Presenter
                     // The drawing file is opened as a Zip archive and its "Preview" entry is
                     // extracted into memory; if that fails the error is logged and no PNG is
                     // written, but the path is still passed on.
-                    objExt = new SevenZipExtractor(m_Path, InArchiveFormat.Zip);
+                    objExt = new SevenZipExtractor(path, InArchiveFormat.Zip);
 
                     MyBufferStream = new MemoryStream();
                     objExt.IsContainFolderPath = true;
@@ -433,7 +433,7 @@ namespace CDRViewer.Presenter
                 {
                     object[] lArgObjs = new object[2];
                     lArgObjs[0] = tmpImagepath;
-                    lArgObjs[1] = m_IsExport;
+                    lArgObjs[1] = isExport;
                     // Set in finally so RunWorkerCompleted always finds the array, even when the
                     // work above threw.
                     e.Result = lArgObjs;
@@ -617,27 +617,27 @@ namespace CDRViewer.Presenter
 
         private void GetCDRFileInfo(Object p_ThreadData)
         {
-            Int64 m_CDRFileSize = -1;
-            DateTime m_CDRModifiedDate = DateTime.MinValue;
-            string m_CDRFile = null;
+            Int64 cdrFileSize = -1;
+            DateTime cdrModifiedDate = DateTime.MinValue;
+            string cdrFile = null;
             try
             {
-                m_CDRFile = (string)p_ThreadData;
+                cdrFile = (string)p_ThreadData;
 
-                FileInfo objFI = new FileInfo(m_CDRFile);
+                FileInfo objFI = new FileInfo(cdrFile);
 
                 // Integer division rounds down and anything under 1024 bytes shows as 1 KB; for
                 // example 500 bytes shows as 1 and 3000 bytes shows as 2.
                 if (1 > (objFI.Length) / 1024)
                 {
-                    m_CDRFileSize = 1;
+                    cdrFileSize = 1;
                 }
                 else
                 {
-                    m_CDRFileSize = (objFI.Length) / 1024;
+                    cdrFileSize = (objFI.Length) / 1024;
                 }
                 // The Date column shows the creation time, not the last write time.
-                m_CDRModifiedDate = objFI.CreationTime;
+                cdrModifiedDate = objFI.CreationTime;
                 // Serialises row creation and FileCount updates, since DataTable is not safe for
                 // concurrent writers.
                 lock (m_LockObject)
@@ -650,14 +650,14 @@ namespace CDRViewer.Presenter
                         dr[0] = true;
                     }
                     else dr[0] = false;
-                    dr[1] = Path.GetFileName(m_CDRFile);
-                    dr[2] = m_CDRFileSize;
-                    dr[3] = m_CDRModifiedDate;
-                    dr[4] = m_CDRFile;
+                    dr[1] = Path.GetFileName(cdrFile);
+                    dr[2] = cdrFileSize;
+                    dr[3] = cdrModifiedDate;
+                    dr[4] = cdrFile;
                     m_SrcFilesDT.Rows.Add(dr);
-                    m_CDRFileSize = -1;
-                    m_CDRFile = null;
-                    m_CDRModifiedDate = DateTime.MinValue;
+                    cdrFileSize = -1;
+                    cdrFile = null;
+                    cdrModifiedDate = DateTime.MinValue;
                     dr = null;
 
                     FileCount++;
@@ -724,16 +724,16 @@ namespace CDRViewer.Presenter
             {
                 if (p_IsChecked)
                 {
-                    if (!m_SelctedFolderList.Contains(p_NodePath))
+                    if (!m_SelectedFolderList.Contains(p_NodePath))
                     {
-                        m_SelctedFolderList.Add(p_NodePath);
+                        m_SelectedFolderList.Add(p_NodePath);
                     }
                 }
                 else
                 {
-                    if (m_SelctedFolderList.Contains(p_NodePath))
+                    if (m_SelectedFolderList.Contains(p_NodePath))
                     {
-                        m_SelctedFolderList.Remove(p_NodePath);
+                        m_SelectedFolderList.Remove(p_NodePath);
                     }
                 }
 

@@ -13,7 +13,7 @@ namespace CDRViewer.View
     #region Declarations
 
     private string ClassName = "ExportWindow";
-    internal List<string> m_SelecedFiles = new List<string>();
+    internal List<string> m_SelectedFiles = new List<string>();
     private int ThreadCounter = 0;
     private object m_ObjLock = new object();
 
@@ -85,7 +85,7 @@ namespace CDRViewer.View
     {
       try
       {
-        foreach (string path in m_SelecedFiles)
+        foreach (string path in m_SelectedFiles)
         {
           try
           {

@@ -54,36 +54,36 @@ namespace CDRRecovery.Tests
                 // Row boxes add and remove their file.
                 l_ClickBox(0);
                 l_ClickBox(1);
-                Assert.Equal(new[] { l_Grid.Rows[0].Cells[4].Value, l_Grid.Rows[1].Cells[4].Value }, l_Presenter.m_SelctedCDRFilesList);
+                Assert.Equal(new[] { l_Grid.Rows[0].Cells[4].Value, l_Grid.Rows[1].Cells[4].Value }, l_Presenter.m_SelectedCDRFilesList);
                 l_ClickBox(0);
-                Assert.Equal(new[] { l_Grid.Rows[1].Cells[4].Value }, l_Presenter.m_SelctedCDRFilesList);
+                Assert.Equal(new[] { l_Grid.Rows[1].Cells[4].Value }, l_Presenter.m_SelectedCDRFilesList);
                 Assert.False(l_Form.headerChkBox.Checked);
 
                 // Checking the last unchecked rows checks the header without touching the rows.
                 l_ClickBox(0);
                 l_ClickBox(2);
                 Assert.True(l_Form.headerChkBox.Checked);
-                Assert.Equal(3, l_Presenter.m_SelctedCDRFilesList.Count);
+                Assert.Equal(3, l_Presenter.m_SelectedCDRFilesList.Count);
 
                 // Unchecking one row unchecks the header only; the other rows stay selected.
                 l_ClickBox(1);
                 Assert.False(l_Form.headerChkBox.Checked);
-                Assert.Equal(2, l_Presenter.m_SelctedCDRFilesList.Count);
+                Assert.Equal(2, l_Presenter.m_SelectedCDRFilesList.Count);
                 Assert.True((bool)l_Grid.Rows[0].Cells[0].Value);
 
                 // The header box (here through Ctrl+A) selects every row, and again clears them all.
                 Message l_Message = new Message();
                 Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Control | Keys.A);
-                Assert.Equal(3, l_Presenter.m_SelctedCDRFilesList.Count);
+                Assert.Equal(3, l_Presenter.m_SelectedCDRFilesList.Count);
                 Assert.True(l_Grid.Rows.Cast<DataGridViewRow>().All(row => (bool)row.Cells[0].Value));
                 Private.Call(l_Form, "ProcessCmdKey", l_Message, Keys.Control | Keys.A);
-                Assert.Empty(l_Presenter.m_SelctedCDRFilesList);
+                Assert.Empty(l_Presenter.m_SelectedCDRFilesList);
 
                 // Checking the folder in the tree checks the header, so its files are selected.
                 FOVTreeNode l_Node = l_Form.LNPfolderView.SelectedNode;
                 l_Node.Checked = true;
-                Assert.Contains(l_Folder, l_Presenter.m_SelctedFolderList);
-                Assert.Equal(3, l_Presenter.m_SelctedCDRFilesList.Count);
+                Assert.Contains(l_Folder, l_Presenter.m_SelectedFolderList);
+                Assert.Equal(3, l_Presenter.m_SelectedCDRFilesList.Count);
             });
         }
     }
