@@ -971,7 +971,7 @@ namespace CDRViewer
                 m_ObjMainFrmPresenter.m_SelectedCDRFilesList.Clear();
                 m_ObjMainFrmPresenter.GetCDRFiles(p_Path, ref bgWorker);
 
-                // GetCDRFiles may start its own threads. Polling every 200 ms until ThreadCounter
+                // GetCDRFiles counts each file read in ThreadCounter. Polling every 200 ms until it
                 // reaches 0 keeps RunWorkerCompleted from running before every file has been
                 // added.
                 while (m_ObjMainFrmPresenter.ThreadCounter > 0)

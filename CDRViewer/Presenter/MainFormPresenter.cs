@@ -590,9 +590,9 @@ namespace CDRViewer.Presenter
                                     }
                                 }
                                 GetCDRFileInfo(file);
-                                // FileCount is not reset here, so this fires when the running
-                                // total across scans reaches a multiple of 30, once per scan at
-                                // most.
+                                // bgWorker_DoWork resets FileCount for each scan, so this fires
+                                // when the scan's count reaches a multiple of 30, once per scan
+                                // at most.
                                 if ((FileCount % 30 == 0) && (!m_Flag))
                                 {
                                     m_Flag = true;
